@@ -25,10 +25,14 @@ namespace AutoSetupConsole
           psInfo.Arguments = Properties.Settings.Default.SetupParam;
 
           Write("Установка...");
-          Process.Start(psInfo);
+          var process = Process.Start(psInfo);
+          process.WaitForExit();
 
-          Properties.Settings.Default.LastVersion = maxVersion.ToString();
-          Properties.Settings.Default.Save();
+          if (process.ExitCode == 0)
+          {
+            Properties.Settings.Default.LastVersion = maxVersion.ToString();
+            Properties.Settings.Default.Save();
+          }
         }
       } catch(UnauthorizedAccessException) {
         WriteError("Нет прав.");

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using Xunit;
 
 namespace AutoSetupConsole.Tests
@@ -32,14 +31,23 @@ namespace AutoSetupConsole.Tests
       var log = Path.Combine(share, "installed.log");
 
       Assert.Contains("Максимальная доступная версия: 6.0.10", Start(share, dataHome));
-      for (int i = 0; i < 100 && (!File.Exists(log) || new FileInfo(log).Length == 0); ++i) {
-        Thread.Sleep(100);
-      }
       Assert.Equal(new[] { "6.0.10 /VERYSILENT" }, File.ReadAllLines(log));
 
       Assert.Contains("Текущая версия: 6.0.10", Start(share, dataHome));
-      Thread.Sleep(500);
       Assert.Equal(new[] { "6.0.10 /VERYSILENT" }, File.ReadAllLines(log));
+    }
+
+    [Fact]
+    public void KeepsTheVersionWhenTheInstallerFails()
+    {
+      var share = Directory.CreateTempSubdirectory().FullName;
+      var dataHome = Directory.CreateTempSubdirectory().FullName;
+      var setup = Path.Combine(Directory.CreateDirectory(Path.Combine(share, "builds", "6.0.10")).FullName, "setup.sh");
+      File.WriteAllText(setup, "#!/bin/sh\nexit 1\n");
+      File.SetUnixFileMode(setup, UnixFileMode.UserRead | UnixFileMode.UserExecute);
+
+      Assert.Contains("Установка...", Start(share, dataHome));
+      Assert.Contains("Текущая версия: 0.0.0", Start(share, dataHome));
     }
   }
 }
