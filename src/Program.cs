@@ -13,7 +13,7 @@ namespace AutoSetupConsole
       try {
         var curVersion = Version.Parse(Properties.Settings.Default.LastVersion);
         Write(string.Format("Текущая версия: {0}", curVersion));
-        var dirs = Directory.GetDirectories(Properties.Settings.Default.ServerAddress).Select(Path.GetFileName).ToArray().Select(Version.Parse).Where(d => d != null).ToArray();
+        var dirs = Directory.GetDirectories(Properties.Settings.Default.ServerAddress).Select(Path.GetFileName).Select(Version.Parse).Where(d => d != null).ToArray();
         var maxVersion = dirs.Length == 0 ? curVersion : dirs.Max();
         Write(string.Format("Максимальная доступная версия: {0}", maxVersion));
 
