@@ -13,8 +13,8 @@ namespace AutoSetupConsole
       try {
         var curVersion = Version.Parse(Properties.Settings.Default.LastVersion);
         Write(string.Format("Текущая версия: {0}", curVersion));
-        var dirs = Directory.GetDirectories(Properties.Settings.Default.ServerAddress).Select(Path.GetFileName).Select(Version.Parse).Where(d => d != null).ToArray();
-        var maxVersion = dirs.Length == 0 ? curVersion : dirs.Max();
+        var versions = Directory.GetDirectories(Properties.Settings.Default.ServerAddress).Select(Path.GetFileName).Select(Version.Parse).Where(v => v != null).ToArray();
+        var maxVersion = versions.Length == 0 ? curVersion : versions.Max();
         Write(string.Format("Максимальная доступная версия: {0}", maxVersion));
 
         if (curVersion.CompareTo(maxVersion) < 0)
